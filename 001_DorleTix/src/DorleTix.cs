@@ -790,9 +790,9 @@ namespace DorleTix{
         {
             double dx=x;
             double dy=y;
-            // The pie size comes from ClientRectangle, not from drawRectangle.
-            double width=this.ClientRectangle.Width-2*LeftMargin-2*spacing;
-            double height=this.ClientRectangle.Height-2*TopMargin-2*spacing;
+            // The pie size comes from drawRectangle, so a saved file is laid out to its own size.
+            double width=drawRectangle.Width-2*LeftMargin-2*spacing;
+            double height=drawRectangle.Height-2*TopMargin-2*spacing;
             // The pie must stay round, so the shorter side sets both dimensions and the pie is
             // centred along the longer side.
             if(height<width)
@@ -921,10 +921,10 @@ namespace DorleTix{
             for(int c=0;c<NumberOfChannels;c++)
             {
                 double Height=(drawRectangle.Height-TopMargin*2)*fValues[c]/maxValue;
-                // The bar bottom sits TopMargin above the ClientRectangle bottom, and its height
+                // The bar bottom sits TopMargin above the drawRectangle bottom, and its height
                 // is proportional to value/maxValue.
                 Rectangle r=new Rectangle(LeftMargin+xPos,
-                    ClientRectangle.Height-Convert.ToInt32(Height)-TopMargin,
+                    drawRectangle.Height-Convert.ToInt32(Height)-TopMargin,
                     bMax,Convert.ToInt32(Height));
                 currentBar++;
                 if(currentBar==GroupSize)

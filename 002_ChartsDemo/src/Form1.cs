@@ -463,10 +463,10 @@ namespace ChartsDemo
 																	 System.Drawing.Color.DeepPink,
 																	 System.Drawing.Color.Yellow,
 																	 System.Drawing.Color.DeepSkyBlue};
-			this.dorleTix1.DisplayCaptionsType = DorleTix.DisplayCaptions.ShowOutside;
+			this.dorleTix1.DisplayCaptionsType = DorleTix.DisplayCaptions.Outside;
 			this.dorleTix1.DropsShadow = true;
-			this.dorleTix1.Fill = DorleTix.ChartFill.Gradient_Colors;
-			this.dorleTix1.FillGradientDirection = DorleTix.GradientDirection.HorizontalGradient;
+			this.dorleTix1.Fill = DorleTix.ChartFill.ColorsArrayGradient;
+			this.dorleTix1.FillGradientDirection = DorleTix.GradientDirection.Parallel;
 			this.dorleTix1.GroupSize = 1;
 			this.dorleTix1.LeftMargin = 50;
 			this.dorleTix1.Location = new System.Drawing.Point(8, 8);
@@ -484,7 +484,7 @@ namespace ChartsDemo
 			this.dorleTix1.Spacing = DorleTix.ChartSpace.Small;
 			this.dorleTix1.TabIndex = 11;
 			this.dorleTix1.TopMargin = 50;
-			this.dorleTix1.Type = DorleTix.ChartType.HorizontalBar;
+			this.dorleTix1.Type = DorleTix.ChartType.HorizontalChart;
 			this.dorleTix1.Values = new int[] {
 													10,
 													20,
@@ -566,13 +566,13 @@ namespace ChartsDemo
 		private void radioButton1_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if(type_radioButton1.Checked)
-				dorleTix1.Type = DorleTix.ChartType.VerticalBar;
+				dorleTix1.Type = DorleTix.ChartType.VerticalChart;
 		}
 
 		private void radioButton2_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if(type_radioButton2.Checked)
-				dorleTix1.Type = DorleTix.ChartType.HorizontalBar;
+				dorleTix1.Type = DorleTix.ChartType.HorizontalChart;
 		}
 
 		private void radioButton3_CheckedChanged(object sender, System.EventArgs e)
@@ -629,7 +629,7 @@ namespace ChartsDemo
 		{
 			if(fill_radioButton3.Checked)
 			{
-				dorleTix1.Fill = DorleTix.ChartFill.Colors;
+				dorleTix1.Fill = DorleTix.ChartFill.ColorsArray;
 				fill_checkBox1.Enabled = false;
 			}
 		}
@@ -638,19 +638,20 @@ namespace ChartsDemo
 		{
 			if(fill_radioButton4.Checked)
 			{
-				dorleTix1.Fill = DorleTix.ChartFill.Gradient_Colors;
+				dorleTix1.Fill = DorleTix.ChartFill.ColorsArrayGradient;
 				fill_checkBox1.Enabled = true;
 			}
 		}
 
 		private void fill_checkBox1_CheckedChanged(object sender, System.EventArgs e)
 		{
-			// When checked the gradient runs horizontally, and when cleared it runs vertically,
-			// matching the designer default of a checked box with a horizontal gradient.
+			// When checked the gradient runs along the bars (Parallel), and when cleared it runs
+			// across them (Perpendicular), matching the designer default of a checked box with a
+			// Parallel gradient.
 			if(fill_checkBox1.Checked)
-				dorleTix1.FillGradientDirection = DorleTix.GradientDirection.HorizontalGradient;
+				dorleTix1.FillGradientDirection = DorleTix.GradientDirection.Parallel;
 			else
-				dorleTix1.FillGradientDirection = DorleTix.GradientDirection.VerticalGradient;
+				dorleTix1.FillGradientDirection = DorleTix.GradientDirection.Perpendicular;
 		}
 
 		private void fill_checkBox2_CheckedChanged(object sender, System.EventArgs e)
@@ -673,9 +674,9 @@ namespace ChartsDemo
 			// When checked, captions are drawn inside, and when cleared they are drawn outside,
 			// which is the designer default.
 			if(other_checkBox3.Checked)
-				dorleTix1.DisplayCaptionsType = DorleTix.DisplayCaptions.ShowInside;
+				dorleTix1.DisplayCaptionsType = DorleTix.DisplayCaptions.Inside;
 			else
-				dorleTix1.DisplayCaptionsType = DorleTix.DisplayCaptions.ShowOutside;
+				dorleTix1.DisplayCaptionsType = DorleTix.DisplayCaptions.Outside;
 		}
 
 		private void checkBox1_CheckedChanged(object sender, System.EventArgs e)

@@ -13,7 +13,6 @@ namespace ChartsDemo.Tests
 			return Ui.Find<DorleTix.DorleTix>(form, "dorleTix1");
 		}
 
-
 		[Fact]
 		public void StartShowsTheDesignersChart()
 		{

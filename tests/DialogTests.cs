@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
-using DorleTix;
 using Xunit;
 
 namespace ChartsDemo.Tests

@@ -26,6 +26,11 @@ namespace ChartsDemo.Tests
 			{
 				chart.NumberOfChannels = 7;
 				Assert.Equal(new int[] {10, 20, 30, 40, 50, 0, 0}, chart.Values);
+
+				// More values than captions.
+				chart.ChannelCaptions = new string[] {"First"};
+				chart.NumberOfChannels = 8;
+				Assert.Equal(new int[] {10, 20, 30, 40, 50, 0, 0, 0}, chart.Values);
 			}
 		}
 

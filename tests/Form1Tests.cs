@@ -72,6 +72,14 @@ namespace ChartsDemo.Tests
 				Ui.Render(chart, chart.Width, chart.Height).Dispose();
 				Ui.Find<RadioButton>(form, "type_radioButton2").Checked = true;
 				Assert.Equal(ChartType.HorizontalChart, chart.Type);
+
+				// With every value zero the bars and slices are empty, and painting goes on.
+				chart.Values = new int[chart.Values.Length];
+				foreach(ChartType type in Enum.GetValues(typeof(ChartType)))
+				{
+					chart.Type = type;
+					Ui.Render(chart, chart.Width, chart.Height).Dispose();
+				}
 			}
 		}
 

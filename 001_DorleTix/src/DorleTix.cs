@@ -120,7 +120,8 @@ namespace DorleTix{
                     for (int i=0;i<Values.Length;i++)
                     {
                         t1[i]=Values[i];
-                        t2[i]=ChannelCaptions[i];
+                        if(i<ChannelCaptions.Length)
+                            t2[i]=ChannelCaptions[i];
                     }
                     Values=t1;
                 }
@@ -319,6 +320,9 @@ namespace DorleTix{
             get{return fShadowOpacity;}
             set
             {
+                // Like GroupSize, a value outside 0-100 throws and the old value stays.
+                if(value<0 || value>100)
+                    throw(new Exception("Invalid Value."));
                 fShadowOpacity=value;
                 Invalidate();
             }
@@ -406,7 +410,7 @@ namespace DorleTix{
         }
         private Brush GetCurrentBrush(Rectangle r1)
         {    
-            Brush b1=new SolidBrush(MainColor);
+            Brush b1=null;
             // The gradient angle follows the bar direction. Parallel runs along the bar length (0
             // for horizontal, 90 for vertical, 45 for pie) and Perpendicular turns it 90 degrees.
             int Angle=0;
@@ -492,7 +496,8 @@ namespace DorleTix{
                         Angle);
                     CurrentColor+=1;break;
             }
-            return b1;
+            // Solid, and every other DifferentColors element, use MainColor.
+            return b1??new SolidBrush(MainColor);
         }
         /// <summary>
         /// The file is rendered through the same PaintChart as the screen, laid out to width by
@@ -500,10 +505,12 @@ namespace DorleTix{
         /// </summary>
         public void SaveToFile(string fileName,ImageFormat imageFormat,int width,int height)
         {
-            Bitmap bitmap1=new Bitmap(width,height);
-            Graphics g=Graphics.FromImage(bitmap1);
-            PaintChart(g,new Rectangle(0,0,width,height));
-            bitmap1.Save(fileName,imageFormat);
+            using(Bitmap bitmap1=new Bitmap(width,height))
+            using(Graphics g=Graphics.FromImage(bitmap1))
+            {
+                PaintChart(g,new Rectangle(0,0,width,height));
+                bitmap1.Save(fileName,imageFormat);
+            }
         }
         private void PaintChart(Graphics g1,Rectangle boundsRect)
         {
@@ -602,10 +609,9 @@ namespace DorleTix{
             int yPos=wBar+TopMargin;
             for(int c=0;c<NumberOfChannels;c++)
             {
-                // Lengths are scaled so the largest value spans the drawable width. If every value
-                // is 0, maxValue is 0 and the width is not a finite number, which Convert.ToInt32
-                // cannot convert.
-                double width=(drawRectangle.Width-LeftMargin*2)*fValues[c]/maxValue;
+                // Lengths are scaled so the largest value spans the drawable width. If no value is
+                // above 0, maxValue is 0 and every bar has no length.
+                double width=maxValue==0?0:(drawRectangle.Width-LeftMargin*2)*fValues[c]/maxValue;
                 Rectangle r=new Rectangle(LeftMargin,
                     (drawRectangle.Height-yPos),
                     Convert.ToInt32(width),hBar);
@@ -817,17 +823,18 @@ namespace DorleTix{
             if(DropsShadow==true)
             {
                 // ShadowOpacity from 0 to 100 is scaled to an alpha from 0 to 250. For example, 50
-                // gives 125. Any value above 102 gives an alpha over 255, and Color.FromArgb
-                // rejects that.
+                // gives 125.
                 Color shadowColor=Color.FromArgb(Convert.ToInt32(Convert.ToDouble(ShadowOpacity)*2.5),ShadowColor);
                 Brush shadowBrush=new SolidBrush(shadowColor);
                 // The shadow is offset right and up by ShadowDistance and is drawn before the fill
                 // so the shape covers it.
                 g.FillPie(shadowBrush,new Rectangle(rect.Left+fShadowDistance,rect.Top-
                     fShadowDistance,rect.Width,rect.Height),start_angle,end_angle);
+                shadowBrush.Dispose();
 
              }
             g.FillPie(br,rect,start_angle,end_angle);
+            br.Dispose();
             if(Outline==true)
             {
                 Pen p=new Pen(ForeColor);
@@ -873,9 +880,11 @@ namespace DorleTix{
                 Brush shadowBrush=new SolidBrush(shadowColor);
                 g.FillRectangle(shadowBrush,new Rectangle(rect.Left+fShadowDistance,rect.Top-
                     fShadowDistance,rect.Width,rect.Height));
+                shadowBrush.Dispose();
 
             }
             g.FillRectangle(brush1,rect);
+            brush1.Dispose();
             if(Outline==true)
             {
                 Pen p=new Pen(ForeColor);
@@ -920,9 +929,9 @@ namespace DorleTix{
             int xPos=0;
             for(int c=0;c<NumberOfChannels;c++)
             {
-                double Height=(drawRectangle.Height-TopMargin*2)*fValues[c]/maxValue;
+                double Height=maxValue==0?0:(drawRectangle.Height-TopMargin*2)*fValues[c]/maxValue;
                 // The bar bottom sits TopMargin above the drawRectangle bottom, and its height
-                // is proportional to value/maxValue.
+                // is proportional to value/maxValue (none if no value is above 0).
                 Rectangle r=new Rectangle(LeftMargin+xPos,
                     drawRectangle.Height-Convert.ToInt32(Height)-TopMargin,
                     bMax,Convert.ToInt32(Height));
@@ -944,10 +953,11 @@ namespace DorleTix{
         {
             if(NumberOfChannels>fValues.Length)
                 NumberOfChannels=fValues.Length;
+            // Only the drawn channels share the circle.
             double total=0;
-            foreach(int z in fValues)
+            for(int i=0;i<NumberOfChannels;i++)
             {
-                double v1=z;
+                double v1=fValues[i];
                 total+=v1;
             }
             int spacing=0;
@@ -968,8 +978,8 @@ namespace DorleTix{
                 // Each slice's sweep is its share of 360 degrees after reserving one gap of
                 // spacing degrees per slice. For example, with Small spacing (3), five channels
                 // and values 10, 20, 30, 40 and 50 (total 150), the first slice sweeps
-                // (360-15)*10/150 = 23 degrees.
-                double v=((360-spacing*NumberOfChannels)*fValues[t3])/total;
+                // (360-15)*10/150 = 23 degrees. A total of 0 gives every slice no sweep.
+                double v=total==0?0:((360-spacing*NumberOfChannels)*fValues[t3])/total;
                 int X=LeftMargin;
                 int Y=TopMargin;
                 // The fourth argument is a sweep length, not an end angle, because DrawPieSegment

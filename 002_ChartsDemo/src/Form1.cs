@@ -746,6 +746,7 @@ namespace ChartsDemo
 
 				dorleTix1.SaveToFile(dlg.fileName,format,dlg.outputWidth,dlg.outputHeight);
 			}
+			dlg.Dispose();
 		}
 
 		private void button_about_Click(object sender, System.EventArgs e)

@@ -73,11 +73,11 @@ namespace DorleTix{
             fValues=new int[DefaultNumberOfChannels];
             fChannelCaptions=new string[DefaultNumberOfChannels];
             fColors=new Color[DefaultNumberOfChannels];
-            for(int t1=0;t1<DefaultNumberOfChannels;t1++)
+            for(int i=0;i<DefaultNumberOfChannels;i++)
             {
-                fChannelCaptions[t1]="Channel "+t1.ToString();
-                fValues[t1]=10*(t1+1);
-                fColors[t1]=Color.RoyalBlue;
+                fChannelCaptions[i]="Channel "+i.ToString();
+                fValues[i]=10*(i+1);
+                fColors[i]=Color.RoyalBlue;
             }
         }
         [CategoryAttribute("Chart Data"),
@@ -116,14 +116,14 @@ namespace DorleTix{
                 // start at 0. A smaller count just limits how many channels are drawn.
                 if(fNumberOfChannels>fValues.Length)
                 {
-                    int[] t1=new int[value];string[] t2=new string[value];
+                    int[] newValues=new int[value];string[] newCaptions=new string[value];
                     for (int i=0;i<Values.Length;i++)
                     {
-                        t1[i]=Values[i];
+                        newValues[i]=Values[i];
                         if(i<ChannelCaptions.Length)
-                            t2[i]=ChannelCaptions[i];
+                            newCaptions[i]=ChannelCaptions[i];
                     }
-                    Values=t1;
+                    Values=newValues;
                 }
                 Invalidate();
             }
@@ -413,26 +413,26 @@ namespace DorleTix{
             Brush b1=null;
             // The gradient angle follows the bar direction. Parallel runs along the bar length (0
             // for horizontal, 90 for vertical, 45 for pie) and Perpendicular turns it 90 degrees.
-            int Angle=0;
+            int angle=0;
             switch(Type)
             {
                 case ChartType.HorizontalChart:
                     if(fFillGradientDirection==GradientDirection.Perpendicular)
-                        Angle=90;break;
+                        angle=90;break;
                 case ChartType.VerticalChart:
-                    Angle=90;
+                    angle=90;
                     if(fFillGradientDirection==GradientDirection.Perpendicular)
-                        Angle=0;break;
+                        angle=0;break;
                 case ChartType.PieChart:
-                    Angle=45;
+                    angle=45;
                     if(fFillGradientDirection==GradientDirection.Perpendicular)
-                        Angle=45+90;break;
+                        angle=45+90;break;
             }
             switch(fFill)
             {
                 case ChartFill.Gradient:
                     b1=new LinearGradientBrush(r1,MainColor,SecondaryColor,
-                        Angle);break;
+                        angle);break;
                 // DifferentColors alternates per element: the first uses MainColor, the next
                 // SecondaryColor, and so on, tracked by CurrentColor.
                 case ChartFill.DifferentColors:
@@ -449,13 +449,13 @@ namespace DorleTix{
                     if(CurrentColor==1)
                     {
                         b1=new LinearGradientBrush(r1,MainColor,SecondaryColor,
-                            Angle);
+                            angle);
                         CurrentColor=0;
                     }
                     else
                     {
                         b1=new LinearGradientBrush(r1,SecondaryColor,MainColor,
-                            Angle);
+                            angle);
                         CurrentColor=1;
                     }break;
                 // ColorsArray steps through Colors and wraps back to index 0. An empty array
@@ -491,9 +491,8 @@ namespace DorleTix{
                             c2=Colors[CurrentColor];
                         }
                     }
-                    Color c3=MainColor;
-                    b1=new LinearGradientBrush(r1,c2,c3,
-                        Angle);
+                    b1=new LinearGradientBrush(r1,c2,MainColor,
+                        angle);
                     CurrentColor+=1;break;
             }
             // Solid, and every other DifferentColors element, use MainColor.
@@ -574,39 +573,38 @@ namespace DorleTix{
             double maxValue=0;
             foreach(int z in fValues)
             {
-                double v1=z;
-                if(maxValue<v1)
-                    maxValue=v1;
+                if(maxValue<z)
+                    maxValue=z;
             }
             // The band per channel is the drawable height divided evenly among the channels. For
             // example, a height of 256 with TopMargin 50 gives 156/5 = 31 pixels. Small spacing
             // then leaves a bar of 31-31/5 = 25 pixels.
-            int wBar=(drawRectangle.Height-TopMargin*2)/
+            int bandHeight=(drawRectangle.Height-TopMargin*2)/
                 NumberOfChannels;
-            int hBar=(wBar);
+            int barHeight=bandHeight;
             switch(Spacing)
             {
                 case ChartSpace.NoSpace:
                     break;
                 case ChartSpace.Small:
-                    hBar=wBar-hBar/5;break;
+                    barHeight=bandHeight-barHeight/5;break;
                 case ChartSpace.Medium:
-                    hBar=wBar-hBar/3;break;
+                    barHeight=bandHeight-barHeight/3;break;
                 case ChartSpace.Large:
-                    hBar=wBar-hBar/2;break;
+                    barHeight=bandHeight-barHeight/2;break;
             }
             //------------------Groups
             int nGroups=(GroupSize-1)*NumberOfChannels/GroupSize;
-            double hGep=(Convert.ToDouble(wBar)-
-                Convert.ToDouble(hBar)-2)*Convert.ToDouble(nGroups);
-            hGep/=(NumberOfChannels+1);
-            hBar+=Convert.ToInt32(hGep);
-            wBar+=Convert.ToInt32(hGep);
+            double groupGap=(Convert.ToDouble(bandHeight)-
+                Convert.ToDouble(barHeight)-2)*Convert.ToDouble(nGroups);
+            groupGap/=(NumberOfChannels+1);
+            barHeight+=Convert.ToInt32(groupGap);
+            bandHeight+=Convert.ToInt32(groupGap);
 
             int currentBar=0;
             // Bars are placed by subtracting yPos from the height, so channel 0 sits at the bottom
             // and later channels stack upward.
-            int yPos=wBar+TopMargin;
+            int yPos=bandHeight+TopMargin;
             for(int c=0;c<NumberOfChannels;c++)
             {
                 // Lengths are scaled so the largest value spans the drawable width. If no value is
@@ -614,17 +612,17 @@ namespace DorleTix{
                 double width=maxValue==0?0:(drawRectangle.Width-LeftMargin*2)*fValues[c]/maxValue;
                 Rectangle r=new Rectangle(LeftMargin,
                     (drawRectangle.Height-yPos),
-                    Convert.ToInt32(width),hBar);
+                    Convert.ToInt32(width),barHeight);
                 currentBar++;
                 // Bars inside a group are one pixel apart. A full band step is taken only after
                 // GroupSize bars.
                 if(currentBar==GroupSize)
                 {
-                    yPos+=wBar;
+                    yPos+=bandHeight;
                     currentBar=0;
                 }
                 else
-                    yPos+=hBar+1;
+                    yPos+=barHeight+1;
                 DrawBar(g1,r);
                 RectangleF captionRect=DrawCaptions(g1,r);
                 DrawValues(g1,r,captionRect);
@@ -770,7 +768,7 @@ namespace DorleTix{
                         case DisplayCaptions.Inside:
                             if(CurrentChannel<ChannelCaptions.Length)
                                 textRect=new RectangleF(rect.Left,
-                                    Convert.ToInt32(rect.Top+2),
+                                    rect.Top+2,
                                     rect.Width,
                                     size.Height);
                             break;
@@ -792,7 +790,7 @@ namespace DorleTix{
         }
 
         private void DrawPieSegment(Graphics g,int x, int y, 
-            int start_angle, int end_angle,int spacing)
+            int start_angle, int sweep_angle,int spacing)
         {
             double dx=x;
             double dy=y;
@@ -812,33 +810,33 @@ namespace DorleTix{
                 height=width;
             }
             // Each slice is pushed outward by spacing pixels along the direction start_angle +
-            // end_angle/2, which exposes the gaps. end_angle/2 is integer division, so a start of
+            // sweep_angle/2, which exposes the gaps. sweep_angle/2 is integer division, so a start of
             // 0 with a sweep of 90 gives 45 degrees and, with spacing 3, an offset of about 2
             // pixels on each axis.
-            double textDx=spacing*Math.Cos(Convert.ToDouble(start_angle+end_angle/2)*Math.PI/180);
-            double textDy=spacing*Math.Sin(Convert.ToDouble(start_angle+end_angle/2)*Math.PI/180);
-            Rectangle rect=new Rectangle(Convert.ToInt32(dx+textDx),Convert.ToInt32(dy+textDy),
+            double shiftX=spacing*Math.Cos((start_angle+sweep_angle/2)*Math.PI/180);
+            double shiftY=spacing*Math.Sin((start_angle+sweep_angle/2)*Math.PI/180);
+            Rectangle rect=new Rectangle(Convert.ToInt32(dx+shiftX),Convert.ToInt32(dy+shiftY),
                 Convert.ToInt32(width),Convert.ToInt32(height));
             Brush br=GetCurrentBrush(rect);
             if(DropsShadow==true)
             {
                 // ShadowOpacity from 0 to 100 is scaled to an alpha from 0 to 250. For example, 50
                 // gives 125.
-                Color shadowColor=Color.FromArgb(Convert.ToInt32(Convert.ToDouble(ShadowOpacity)*2.5),ShadowColor);
+                Color shadowColor=Color.FromArgb(Convert.ToInt32(ShadowOpacity*2.5),ShadowColor);
                 Brush shadowBrush=new SolidBrush(shadowColor);
                 // The shadow is offset right and up by ShadowDistance and is drawn before the fill
                 // so the shape covers it.
                 g.FillPie(shadowBrush,new Rectangle(rect.Left+fShadowDistance,rect.Top-
-                    fShadowDistance,rect.Width,rect.Height),start_angle,end_angle);
+                    fShadowDistance,rect.Width,rect.Height),start_angle,sweep_angle);
                 shadowBrush.Dispose();
 
              }
-            g.FillPie(br,rect,start_angle,end_angle);
+            g.FillPie(br,rect,start_angle,sweep_angle);
             br.Dispose();
             if(Outline==true)
             {
                 Pen p=new Pen(ForeColor);
-                g.DrawPie(p,rect,start_angle,end_angle);
+                g.DrawPie(p,rect,start_angle,sweep_angle);
 
             }
             // The caption zone is the bounding box of the slice's two arc end points and either
@@ -846,22 +844,22 @@ namespace DorleTix{
             // mid-angle. DrawCaptions then centres its text in that box.
             double dist=width/2;
             double x1=dist*Math.Cos(start_angle*Math.PI/180)+rect.Left+rect.Width/2;
-            double Y1=dist*Math.Sin(start_angle*Math.PI/180)+rect.Top+rect.Height/2;
-            double x2=dist*Math.Cos((start_angle+end_angle)*Math.PI/180)+rect.Left+rect.Width/2;
-            double Y2=dist*Math.Sin((start_angle+end_angle)*Math.PI/180)+rect.Top+rect.Height/2;
+            double y1=dist*Math.Sin(start_angle*Math.PI/180)+rect.Top+rect.Height/2;
+            double x2=dist*Math.Cos((start_angle+sweep_angle)*Math.PI/180)+rect.Left+rect.Width/2;
+            double y2=dist*Math.Sin((start_angle+sweep_angle)*Math.PI/180)+rect.Top+rect.Height/2;
             double x3=rect.Left+rect.Width/2;
-            double Y3=rect.Top+rect.Height/2;
+            double y3=rect.Top+rect.Height/2;
             if(DisplayCaptionsType==DisplayCaptions.Outside)
             {
-                // Here the mid-angle uses end_angle/2.0. The slice offset above uses integer
+                // Here the mid-angle uses sweep_angle/2.0. The slice offset above uses integer
                 // division instead, so the two angles can differ by half a degree.
-                x3=2*dist*Math.Cos((start_angle+end_angle/2.0)*Math.PI/180)+rect.Left+rect.Width/2;
-                Y3=2*dist*Math.Sin((start_angle+end_angle/2.0)*Math.PI/180)+rect.Top+rect.Height/2;
+                x3=2*dist*Math.Cos((start_angle+sweep_angle/2.0)*Math.PI/180)+rect.Left+rect.Width/2;
+                y3=2*dist*Math.Sin((start_angle+sweep_angle/2.0)*Math.PI/180)+rect.Top+rect.Height/2;
             }
             double zoneX=Math.Min(x1,Math.Min(x2,x3));
-            double zoneY=Math.Min(Y1,Math.Min(Y2,Y3));
+            double zoneY=Math.Min(y1,Math.Min(y2,y3));
             double zoneW=Math.Max(x1,Math.Max(x2,x3))-Math.Min(x1,Math.Min(x2,x3));
-            double zoneH=Math.Max(Y1,Math.Max(Y2,Y3))-Math.Min(Y1,Math.Min(Y2,Y3));
+            double zoneH=Math.Max(y1,Math.Max(y2,y3))-Math.Min(y1,Math.Min(y2,y3));
             Rectangle captionZone=new Rectangle(Convert.ToInt32(zoneX),Convert.ToInt32(zoneY),
                 Convert.ToInt32(zoneW),Convert.ToInt32(zoneH));
             DrawCaptions(g,captionZone);
@@ -875,7 +873,7 @@ namespace DorleTix{
             Brush brush1=GetCurrentBrush(drawRectangle);
             if(DropsShadow==true)
             {
-                Color shadowColor=Color.FromArgb(Convert.ToInt32(Convert.ToDouble(ShadowOpacity)*2.5),ShadowColor);
+                Color shadowColor=Color.FromArgb(Convert.ToInt32(ShadowOpacity*2.5),ShadowColor);
                 // The shadow alpha uses the same 0-100 to 0-250 scaling as the pie.
                 Brush shadowBrush=new SolidBrush(shadowColor);
                 g.FillRectangle(shadowBrush,new Rectangle(rect.Left+fShadowDistance,rect.Top-
@@ -898,51 +896,50 @@ namespace DorleTix{
             double maxValue=0;
             foreach(int z in fValues)
             {
-                double v1=z;
-                if(maxValue<v1)
-                    maxValue=v1;
+                if(maxValue<z)
+                    maxValue=z;
             }
             // For vertical bars the band per channel is the drawable width divided by the channel
             // count, with the same spacing fractions as the horizontal chart.
-            int bBar=(drawRectangle.Width-LeftMargin*2)/
+            int bandWidth=(drawRectangle.Width-LeftMargin*2)/
                 NumberOfChannels;
-            int bMax=(bBar);
+            int barWidth=bandWidth;
             switch(Spacing)
             {
                 case ChartSpace.NoSpace:
                     break;
                 case ChartSpace.Small:
-                    bMax=bBar-bMax/5;break;
+                    barWidth=bandWidth-barWidth/5;break;
                 case ChartSpace.Medium:
-                    bMax=bBar-bMax/3;break;
+                    barWidth=bandWidth-barWidth/3;break;
                 case ChartSpace.Large:
-                    bMax=bBar-bMax/2;break;
+                    barWidth=bandWidth-barWidth/2;break;
             }
             //-----------------------Groups
-            int gr=(GroupSize-1)*NumberOfChannels/GroupSize;
-            double hGep=(Convert.ToDouble(bBar)-
-                Convert.ToDouble(bMax))*Convert.ToDouble(gr);
-            hGep/=(NumberOfChannels);
-            bMax+=Convert.ToInt32(hGep);
-            bBar+=Convert.ToInt32(hGep);
+            int nGroups=(GroupSize-1)*NumberOfChannels/GroupSize;
+            double groupGap=(Convert.ToDouble(bandWidth)-
+                Convert.ToDouble(barWidth))*Convert.ToDouble(nGroups);
+            groupGap/=(NumberOfChannels);
+            barWidth+=Convert.ToInt32(groupGap);
+            bandWidth+=Convert.ToInt32(groupGap);
             int currentBar=0;
             int xPos=0;
             for(int c=0;c<NumberOfChannels;c++)
             {
-                double Height=maxValue==0?0:(drawRectangle.Height-TopMargin*2)*fValues[c]/maxValue;
+                double height=maxValue==0?0:(drawRectangle.Height-TopMargin*2)*fValues[c]/maxValue;
                 // The bar bottom sits TopMargin above the drawRectangle bottom, and its height
                 // is proportional to value/maxValue (none if no value is above 0).
                 Rectangle r=new Rectangle(LeftMargin+xPos,
-                    drawRectangle.Height-Convert.ToInt32(Height)-TopMargin,
-                    bMax,Convert.ToInt32(Height));
+                    drawRectangle.Height-Convert.ToInt32(height)-TopMargin,
+                    barWidth,Convert.ToInt32(height));
                 currentBar++;
                 if(currentBar==GroupSize)
                 {
-                    xPos+=bBar;
+                    xPos+=bandWidth;
                     currentBar=0;
                 }
                 else
-                    xPos+=bMax+1;
+                    xPos+=barWidth+1;
                 DrawBar(g1,r);
                 RectangleF captionRect=DrawCaptions(g1,r);
                  DrawValues(g1,r,captionRect);
@@ -957,8 +954,7 @@ namespace DorleTix{
             double total=0;
             for(int i=0;i<NumberOfChannels;i++)
             {
-                double v1=fValues[i];
-                total+=v1;
+                total+=fValues[i];
             }
             int spacing=0;
             switch(Spacing)
@@ -973,24 +969,20 @@ namespace DorleTix{
                     break;
             }
             int startAngle=0;
-            for(int t3=0;t3<NumberOfChannels;t3++)
+            for(int c=0;c<NumberOfChannels;c++)
             {
                 // Each slice's sweep is its share of 360 degrees after reserving one gap of
                 // spacing degrees per slice. For example, with Small spacing (3), five channels
                 // and values 10, 20, 30, 40 and 50 (total 150), the first slice sweeps
                 // (360-15)*10/150 = 23 degrees. A total of 0 gives every slice no sweep.
-                double v=total==0?0:((360-spacing*NumberOfChannels)*fValues[t3])/total;
-                int X=LeftMargin;
-                int Y=TopMargin;
-                // The fourth argument is a sweep length, not an end angle, because DrawPieSegment
-                // passes it straight to FillPie and DrawPie as the sweep.
-                DrawPieSegment(g1,X,Y,startAngle,
-                    Convert.ToInt32(v),spacing);
+                double sweep=total==0?0:((360-spacing*NumberOfChannels)*fValues[c])/total;
+                DrawPieSegment(g1,LeftMargin,TopMargin,startAngle,
+                    Convert.ToInt32(sweep),spacing);
                 // The next slice starts after this slice's rounded sweep plus the gap. Rounding
                 // each slice separately means the sweeps may not add up to exactly 360 minus the
                 // gaps.
-                startAngle+=Convert.ToInt32(v);
-                startAngle+=+spacing;
+                startAngle+=Convert.ToInt32(sweep);
+                startAngle+=spacing;
                 CurrentChannel++;
             }
         }

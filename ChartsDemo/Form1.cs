@@ -31,8 +31,8 @@ namespace ChartsDemo
 		private System.Windows.Forms.CheckBox other_checkBox1;
 		private System.Windows.Forms.CheckBox other_checkBox2;
 		private System.Windows.Forms.CheckBox other_checkBox3;
-		private System.Windows.Forms.CheckBox checkBox1;
-		private System.Windows.Forms.CheckBox checkBox2;
+		private System.Windows.Forms.CheckBox shadow_checkBox;
+		private System.Windows.Forms.CheckBox background_checkBox;
 		private System.Windows.Forms.SaveFileDialog saveFileDialog1;
 		private System.Windows.Forms.Button button_start;
 		private System.Windows.Forms.Button button_stop;
@@ -90,7 +90,7 @@ namespace ChartsDemo
 			this.spacing_radioButton2 = new System.Windows.Forms.RadioButton();
 			this.spacing_radioButton1 = new System.Windows.Forms.RadioButton();
 			this.groupBox3 = new System.Windows.Forms.GroupBox();
-			this.checkBox2 = new System.Windows.Forms.CheckBox();
+			this.background_checkBox = new System.Windows.Forms.CheckBox();
 			this.fill_checkBox1 = new System.Windows.Forms.CheckBox();
 			this.fill_radioButton3 = new System.Windows.Forms.RadioButton();
 			this.fill_radioButton2 = new System.Windows.Forms.RadioButton();
@@ -99,7 +99,7 @@ namespace ChartsDemo
 			this.fill_checkBox2 = new System.Windows.Forms.CheckBox();
 			this.groupBox4 = new System.Windows.Forms.GroupBox();
 			this.group_checkBox = new System.Windows.Forms.CheckBox();
-			this.checkBox1 = new System.Windows.Forms.CheckBox();
+			this.shadow_checkBox = new System.Windows.Forms.CheckBox();
 			this.other_checkBox1 = new System.Windows.Forms.CheckBox();
 			this.other_checkBox2 = new System.Windows.Forms.CheckBox();
 			this.other_checkBox3 = new System.Windows.Forms.CheckBox();
@@ -150,7 +150,7 @@ namespace ChartsDemo
 			this.type_radioButton3.Name = "type_radioButton3";
 			this.type_radioButton3.TabIndex = 2;
 			this.type_radioButton3.Text = "Pie Chart";
-			this.type_radioButton3.CheckedChanged += new System.EventHandler(this.radioButton3_CheckedChanged);
+			this.type_radioButton3.CheckedChanged += new System.EventHandler(this.type_radioButton3_CheckedChanged);
 			// 
 			// type_radioButton2
 			// 
@@ -161,7 +161,7 @@ namespace ChartsDemo
 			this.type_radioButton2.TabIndex = 1;
 			this.type_radioButton2.TabStop = true;
 			this.type_radioButton2.Text = "Horizontal bar";
-			this.type_radioButton2.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
+			this.type_radioButton2.CheckedChanged += new System.EventHandler(this.type_radioButton2_CheckedChanged);
 			// 
 			// type_radioButton1
 			// 
@@ -171,7 +171,7 @@ namespace ChartsDemo
 			this.type_radioButton1.Name = "type_radioButton1";
 			this.type_radioButton1.TabIndex = 0;
 			this.type_radioButton1.Text = "Vertical bar";
-			this.type_radioButton1.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+			this.type_radioButton1.CheckedChanged += new System.EventHandler(this.type_radioButton1_CheckedChanged);
 			// 
 			// groupBox2
 			// 
@@ -228,7 +228,7 @@ namespace ChartsDemo
 			// groupBox3
 			// 
 			this.groupBox3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.groupBox3.Controls.Add(this.checkBox2);
+			this.groupBox3.Controls.Add(this.background_checkBox);
 			this.groupBox3.Controls.Add(this.fill_checkBox1);
 			this.groupBox3.Controls.Add(this.fill_radioButton3);
 			this.groupBox3.Controls.Add(this.fill_radioButton2);
@@ -242,17 +242,17 @@ namespace ChartsDemo
 			this.groupBox3.TabStop = false;
 			this.groupBox3.Text = "Fill && lines";
 			// 
-			// checkBox2
+			// background_checkBox
 			// 
-			this.checkBox2.Checked = true;
-			this.checkBox2.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.checkBox2.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-			this.checkBox2.Location = new System.Drawing.Point(8, 184);
-			this.checkBox2.Name = "checkBox2";
-			this.checkBox2.Size = new System.Drawing.Size(104, 32);
-			this.checkBox2.TabIndex = 4;
-			this.checkBox2.Text = "Background Image";
-			this.checkBox2.CheckedChanged += new System.EventHandler(this.checkBox2_CheckedChanged);
+			this.background_checkBox.Checked = true;
+			this.background_checkBox.CheckState = System.Windows.Forms.CheckState.Checked;
+			this.background_checkBox.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+			this.background_checkBox.Location = new System.Drawing.Point(8, 184);
+			this.background_checkBox.Name = "background_checkBox";
+			this.background_checkBox.Size = new System.Drawing.Size(104, 32);
+			this.background_checkBox.TabIndex = 4;
+			this.background_checkBox.Text = "Background Image";
+			this.background_checkBox.CheckedChanged += new System.EventHandler(this.background_checkBox_CheckedChanged);
 			// 
 			// fill_checkBox1
 			// 
@@ -321,7 +321,7 @@ namespace ChartsDemo
 			// 
 			this.groupBox4.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.groupBox4.Controls.Add(this.group_checkBox);
-			this.groupBox4.Controls.Add(this.checkBox1);
+			this.groupBox4.Controls.Add(this.shadow_checkBox);
 			this.groupBox4.Controls.Add(this.other_checkBox1);
 			this.groupBox4.Controls.Add(this.other_checkBox2);
 			this.groupBox4.Controls.Add(this.other_checkBox3);
@@ -342,17 +342,17 @@ namespace ChartsDemo
 			this.group_checkBox.Text = "Group Demo (Group Size = 3)";
 			this.group_checkBox.CheckedChanged += new System.EventHandler(this.group_checkBox_CheckedChanged);
 			// 
-			// checkBox1
+			// shadow_checkBox
 			// 
-			this.checkBox1.Checked = true;
-			this.checkBox1.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.checkBox1.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-			this.checkBox1.Location = new System.Drawing.Point(128, 64);
-			this.checkBox1.Name = "checkBox1";
-			this.checkBox1.Size = new System.Drawing.Size(104, 32);
-			this.checkBox1.TabIndex = 1;
-			this.checkBox1.Text = "Show Shadows";
-			this.checkBox1.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+			this.shadow_checkBox.Checked = true;
+			this.shadow_checkBox.CheckState = System.Windows.Forms.CheckState.Checked;
+			this.shadow_checkBox.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+			this.shadow_checkBox.Location = new System.Drawing.Point(128, 64);
+			this.shadow_checkBox.Name = "shadow_checkBox";
+			this.shadow_checkBox.Size = new System.Drawing.Size(104, 32);
+			this.shadow_checkBox.TabIndex = 1;
+			this.shadow_checkBox.Text = "Show Shadows";
+			this.shadow_checkBox.CheckedChanged += new System.EventHandler(this.shadow_checkBox_CheckedChanged);
 			// 
 			// other_checkBox1
 			// 
@@ -537,8 +537,7 @@ namespace ChartsDemo
 			
 			// The channel count is set before the timer starts, so every tick works on the
 			// 7-channel chart rather than the 6 channels set up in the designer.
-			int NumberOfCHannels = 7;
-			dorleTix1.NumberOfChannels = NumberOfCHannels;
+			dorleTix1.NumberOfChannels = 7;
 
 			timer1.Enabled = true;
 		}
@@ -563,19 +562,19 @@ namespace ChartsDemo
 		/// Checked test makes only the newly selected option apply its setting, and each handler
 		/// below follows the same pattern.
 		/// </summary>
-		private void radioButton1_CheckedChanged(object sender, System.EventArgs e)
+		private void type_radioButton1_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if(type_radioButton1.Checked)
 				dorleTix1.Type = DorleTix.ChartType.VerticalChart;
 		}
 
-		private void radioButton2_CheckedChanged(object sender, System.EventArgs e)
+		private void type_radioButton2_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if(type_radioButton2.Checked)
 				dorleTix1.Type = DorleTix.ChartType.HorizontalChart;
 		}
 
-		private void radioButton3_CheckedChanged(object sender, System.EventArgs e)
+		private void type_radioButton3_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if(type_radioButton3.Checked)
 				dorleTix1.Type = DorleTix.ChartType.PieChart;
@@ -679,9 +678,9 @@ namespace ChartsDemo
 				dorleTix1.DisplayCaptionsType = DorleTix.DisplayCaptions.Outside;
 		}
 
-		private void checkBox1_CheckedChanged(object sender, System.EventArgs e)
+		private void shadow_checkBox_CheckedChanged(object sender, System.EventArgs e)
 		{
-			dorleTix1.DropsShadow = checkBox1.Checked;
+			dorleTix1.DropsShadow = shadow_checkBox.Checked;
 		}
 
 		private void button_stop_Click(object sender, System.EventArgs e)
@@ -692,9 +691,9 @@ namespace ChartsDemo
 			button_stop.Enabled = false;
 		}
 
-		private void checkBox2_CheckedChanged(object sender, System.EventArgs e)
+		private void background_checkBox_CheckedChanged(object sender, System.EventArgs e)
 		{
-			if(checkBox2.Checked)
+			if(background_checkBox.Checked)
 				dorleTix1.BackgroundImage = backImage;
 			else
 			{

@@ -141,7 +141,7 @@ namespace ChartsDemo.Tests
 			{
 				DorleTix.DorleTix chart = Chart(form);
 				Image image = chart.BackgroundImage;
-				CheckBox box = Ui.Find<CheckBox>(form, "checkBox2");
+				CheckBox box = Ui.Find<CheckBox>(form, "background_checkBox");
 				box.Checked = false;
 				Assert.Null(chart.BackgroundImage);
 				box.Checked = true;
@@ -171,7 +171,7 @@ namespace ChartsDemo.Tests
 		{
 			using(Form1 form = Ui.Open())
 			{
-				Ui.Find<CheckBox>(form, "checkBox1").Checked = false;
+				Ui.Find<CheckBox>(form, "shadow_checkBox").Checked = false;
 				Assert.False(Chart(form).DropsShadow);
 			}
 		}
